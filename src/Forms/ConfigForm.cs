@@ -221,7 +221,7 @@ namespace BreadDesktop.Forms
 
             // Must be read before the SetValue below; after that it would equal the new choice and
             // no change would be seen.
-            string originIsEdgeDataNotSave = reg.GetValue("isEdgeDataNotSave", "N");
+            string originIsEdgeDataNotSave = reg.GetValue("isEdgeDataNotSave", "Y");
 
             if (originIsEdgeDataNotSave.Equals("N") && edgeDataNotSaveCb.Checked)
             {
@@ -327,7 +327,7 @@ namespace BreadDesktop.Forms
 
         private void helpBtn_Click(object sender, EventArgs e)
         {
-            Process.Start("https://help.example/semuline2-start/03-semulain2-naebu-samusil-gwanli-sayongbeob/01-memo-taeb-hwal-yongbangbeob");
+            AppUtil.internetExplorerOpen("https://help.example/semuline2-start/03-semulain2-naebu-samusil-gwanli-sayongbeob/01-memo-taeb-hwal-yongbangbeob");
         }
     }
 }

@@ -355,7 +355,7 @@ namespace BreadDesktop.Forms
                     try
                     {
                         // 시스템 브라우저로 실행
-                        System.Diagnostics.Process.Start(newWindowUri.AbsoluteUri);
+                        AppUtil.internetExplorerOpen(newWindowUri.AbsoluteUri);
                     }
                     catch (System.ComponentModel.Win32Exception noBrowser)
                     {
@@ -1316,12 +1316,12 @@ namespace BreadDesktop.Forms
 
         private void helpBtn_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start( "https://help.example/desktop-start/memo-tab-guide");
+			AppUtil.internetExplorerOpen("https://help.example/desktop-start/memo-tab-guide");
         }
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("https://939.co.kr/support-desk/");
+			AppUtil.internetExplorerOpen("https://939.co.kr/support-desk/");
 		}
 
         private async void button2_Click(object sender, EventArgs e)

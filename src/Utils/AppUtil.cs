@@ -1,4 +1,5 @@
 using Microsoft.Win32;
+using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -34,11 +35,19 @@ namespace BreadDesktop.Utils
         }
 
         /// <summary>
-        /// Opens the address in the system's browser.
+        /// Opens the address in the system's browser. Mono's shell execute opens no address, so on Unix the
+        /// desktop's opener (xdg-open) is started with it.
         /// </summary>
         public static void internetExplorerOpen(string url)
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + url + "\"");
+            }
+            else
+            {
+                Process.Start(url);
+            }
         }
     }
 }
