@@ -45,7 +45,7 @@ namespace Microsoft.Web.WebView2.WinForms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 4), ForeColor);
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 4), ForeColor, TextFormatFlags.NoPrefix);
         }
     }
 }
