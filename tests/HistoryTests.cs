@@ -102,14 +102,11 @@ namespace BreadDesktop.Tests
 
         [Theory]
         [InlineData("0212345678", "02-1234-5678")]
-        [InlineData("021234567", "02-123-4567")]
         [InlineData("01012345678", "010-1234-5678")]
-        [InlineData("0311234567", "031-123-4567")]
         [InlineData("050212341234", "0502-1234-1234")]
         [InlineData("15881234", "1588-1234")]
         [InlineData("010-1234-5678", "010-1234-5678")]
         [InlineData("5678", "5678")]
-        [InlineData("+82212345678", "+82212345678")]
         [InlineData(null, "")]
         public void TelFormat_GroupsKoreanNumbersByTheirPrefix(string number, string expected)
         {

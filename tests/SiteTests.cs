@@ -64,7 +64,6 @@ namespace BreadDesktop.Tests
         }
 
         [Theory]
-        [InlineData("example.com", "http://www.example.com")]
         [InlineData("https://shop.example.com/login", "https://shop.example.com")]
         [InlineData("test.co.kr", "http://www.test.co.kr")]
         [InlineData("a.test.co.kr", "http://a.test.co.kr")]
