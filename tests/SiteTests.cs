@@ -108,27 +108,32 @@ namespace BreadDesktop.Tests
         }
 
         [Fact]
-        public void Reorder_DraggingATabPastAnotherSwapsThemAndTheNextStartKeepsTheOrder()
+        public void Reorder_DraggingALaterTabOntoAnEarlierOneSwapsThemKeepsEveryTabAndTheNextStartKeepsTheOrder()
         {
             Ui.Run(() =>
             {
-                Ui.AddSite("A", "a.example.com");
-                Ui.AddSite("B", "b.example.com");
+                Ui.AddSite("Alpha", "a.example.com");
+                Ui.AddSite("Bravo", "b.example.com");
+                Ui.AddSite("Charlie", "c.example.com");
                 MainForm main = Ui.StartMain();
                 DraggableTabControl tabs = Ui.Tabs(main);
-                SiteTabPage a = Ui.SitePage(main, 1);
+                SiteTabPage charlie = Ui.SitePage(main, 3);
+                tabs.SelectedTab = charlie;
 
-                Cursor.Position = tabs.PointToScreen(Center(tabs.GetTabRect(1)));
+                Cursor.Position = tabs.PointToScreen(Center(tabs.GetTabRect(3)));
                 Ui.Raise(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                Cursor.Position = tabs.PointToScreen(Center(tabs.GetTabRect(2)));
-                var drag = new DragEventArgs(new DataObject(a), 1, Cursor.Position.X, Cursor.Position.Y, DragDropEffects.Move, DragDropEffects.None);
+                Cursor.Position = tabs.PointToScreen(Center(tabs.GetTabRect(1)));
+                var drag = new DragEventArgs(new DataObject(charlie), 1, Cursor.Position.X, Cursor.Position.Y, DragDropEffects.Move, DragDropEffects.None);
                 Ui.Raise(tabs, "OnDragOver", drag);
                 Ui.Raise(tabs, "OnDragDrop", drag);
 
-                Assert.Equal(new[] { "B", "A" }, new SiteService().list().Select(site => site.Title));
+                string[] swapped = { "전화", "Charlie", "Bravo", "Alpha" };
+                Assert.Equal(swapped, tabs.TabPages.Cast<TabPage>().Select(page => page.Text));
+                Assert.Same(charlie, tabs.SelectedTab);
+                Assert.Equal(new[] { "Charlie:0", "Bravo:1", "Alpha:2" }, new SiteService().list().Select(site => site.Title + ":" + site.OrderValue));
                 main.Dispose();
                 main = Ui.StartMain();
-                Assert.Equal(new[] { "전화", "B", "A" }, Ui.Tabs(main).TabPages.Cast<TabPage>().Select(page => page.Text));
+                Assert.Equal(swapped, Ui.Tabs(main).TabPages.Cast<TabPage>().Select(page => page.Text));
             });
         }
 

@@ -109,19 +109,16 @@ namespace BreadDesktop.Utils
         {
             int srcIdx = TabPages.IndexOf(src);
             int dstIdx = TabPages.IndexOf(dst);
-            TabPages[dstIdx] = src;
-            TabPages[srcIdx] = dst;
+            TabPage selected = SelectedTab;
+            // Each page is taken out before it is put back, so no page is ever in the collection twice.
+            TabPages.Remove(src);
+            TabPages.Insert(dstIdx, src);
+            TabPages.Remove(dst);
+            TabPages.Insert(srcIdx, dst);
 
             // The selection follows the page that moved, so the tab the user had open stays
             // selected.
-            if (SelectedIndex == srcIdx)
-            {
-                SelectedIndex = dstIdx;
-            }
-            else if (SelectedIndex == dstIdx)
-            {
-                SelectedIndex = srcIdx;
-            }
+            SelectedTab = selected;
             Refresh();
         }
     }
