@@ -10,6 +10,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -171,6 +172,28 @@ namespace BreadDesktop.Tests
         }
 
         [Fact]
+        public void Wrapper_WithoutADebugCallbackStillDialsAndReportsTheCall()
+        {
+            Ui.Run(() =>
+            {
+                var form = new Form();
+                form.Show();
+                var wrapper = new LgCentrexWrapper(form);
+                var events = new List<string>();
+                wrapper.TelCallbackRing = (telIdx, telId, telExtension, callerNumber, division, isStart) => events.Add(division + callerNumber);
+                wrapper.TelCallbackRingStart = telIdx => events.Add("start");
+                wrapper.TelCallbackRingEnd = telIdx => events.Add("end");
+
+                wrapper.telCall("02-1234-5678");
+                AxLGUBaseOpenApi phone = Ui.Field<AxLGUBaseOpenApi>(wrapper, "lguApi");
+                phone.FeedLine("CHANNELLIST|CALLER1ID:0212345678|CHANNEL1:10|CHANNEL2:11");
+                phone.FeedLine("CHANNELOUT|CHANNEL:10|RECHANNEL:11");
+
+                Assert.Equal(new[] { "발신0212345678", "start", "end" }, events);
+            });
+        }
+
+        [Fact]
         public void ClickToCall_DialsTheFormattedNumberByButtonEnterOrDoubleClickAndRefusesWhenItCannot()
         {
             Ui.Run(() =>
@@ -275,11 +298,15 @@ namespace BreadDesktop.Tests
                 Ui.AddSite("Shop", "example.com");
                 MainForm main = Ui.StartMain();
                 Ui.Tabs(main).SelectedIndex = 0;
+                // As on a machine where the phone module is not registered: no wrapper.
+                typeof(MainForm).GetField("lgCentrexWrapper", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, null);
 
                 Ui.Raise(main, "OnKeyDown", new KeyEventArgs(Keys.D | Keys.Shift | Keys.Control));
                 Assert.True(Ui.Field<Panel>(main, "areaTelDebugPanel").Visible);
                 Ui.Click(main, "telRing1Btn");
                 Ui.Click(main, "button2");
+                Ui.OnDialog = dialog => Ui.Click(dialog, "saveBtn");
+                Ui.Click(main, "configBtn");
 
                 Tel call = Calls().Single();
                 Assert.Equal(new[] { "수신", "0502-1234-1234" }, new[] { call.Division, call.CallerNumber });
@@ -299,6 +326,13 @@ namespace BreadDesktop.Tests
                 Ui.Click(main, "telRing1Btn");
                 RingForm popup = Ui.OpenForm<RingForm>();
                 Point start = popup.Location;
+                Rectangle area = Screen.PrimaryScreen.WorkingArea;
+                Assert.Equal(area.Width - popup.Width - 10, start.X);
+                var leftTop = new RingForm(RingForm.RING_POSITION_LEFT_TOP, Calls().Single());
+                var rightTop = new RingForm(RingForm.RING_POSITION_RIGHT_TOP, Calls().Single());
+                leftTop.showOnTop();
+                rightTop.showOnTop();
+                Assert.Equal(new[] { 10, area.Width - rightTop.Width - 10 }, new[] { leftTop.Left, rightTop.Left });
                 Label number = Ui.Field<Label>(popup, "infoLabel");
                 Ui.Raise(number, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
                 Ui.Raise(number, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 40, 25, 0));
@@ -308,6 +342,9 @@ namespace BreadDesktop.Tests
 
                 int telKey = Calls().Single().TelKey;
                 Ui.Page(main, 1).telCallerName(telKey, site.SiteNumber, "홍길동", "김직원", "5678", "http://www.example.com/admin/member/7");
+                var leftBottom = new RingCallerForm(RingCallerForm.RING_CALLER_POSITION_LEFT_BOTTOM, new TelCallerService().list(telKey).Single());
+                leftBottom.showOnTop();
+                Assert.Equal(10, leftBottom.Left);
                 main.Visible = false;
                 Ui.Click(Ui.OpenForm<RingCallerForm>(), "infoBtn");
                 Assert.True(main.Visible);

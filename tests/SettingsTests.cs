@@ -4,6 +4,8 @@ using BreadDesktop.Utils;
 using Microsoft.Win32;
 using System;
 using System.Linq;
+using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -41,7 +43,7 @@ namespace BreadDesktop.Tests
                 var config = new ConfigService();
                 Assert.Equal(new[] { "Y", Ui.TelId, "5678", Ui.TelPassword, "N", "상담실", "1234" },
                     new[] { "telUse", "telId", "telExtension", "telPassword", "telLGIMS", "returnName12", "returnTel12" }.Select(key => config.get(key)));
-                Assert.DoesNotContain(config.list(), stored => stored.Value == Ui.TelPassword || stored.Value == Ui.TelId);
+                Assert.DoesNotContain(new ConfigDao().list(), stored => stored.Value == Ui.TelPassword || stored.Value == Ui.TelId);
                 Assert.Equal("N", new RegUtil().GetValue("isAutoRun", ""));
                 using (RegistryKey run = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
                 {
@@ -55,16 +57,17 @@ namespace BreadDesktop.Tests
         }
 
         [Fact]
-        public void Settings_SaveRefusesAnEmptyIdOrPasswordAndUncheckedOrWrongCredentials()
+        public void Settings_SaveRefusesAnEmptyIdOrPasswordAndUncheckedOrWrongCredentialsAndThenWritesNothing()
         {
             Ui.Run(() =>
             {
                 var config = new ConfigService();
                 config.set("telId", Ui.TelId);
-                config.set("telPassword", Ui.TelPassword);
+                config.set("telPassword", "stored");
                 var form = new ConfigForm();
                 form.Show();
                 Ui.Field<CheckBox>(form, "telUseCb").Checked = true;
+                Ui.Field<CheckBox>(form, "edgeDataNotSaveCb").Checked = false;
                 TextBox id = Ui.Field<TextBox>(form, "telIdTb"), password = Ui.Field<TextBox>(form, "telPasswordTb");
                 Action check = () =>
                 {
@@ -82,15 +85,21 @@ namespace BreadDesktop.Tests
                 Ui.Click(form, "saveBtn");
                 check();
                 Ui.Click(form, "saveBtn");
+                password.Text = Ui.TelPassword;
+                check();
+                password.Text = "typo";
+                Ui.Click(form, "saveBtn");
                 id.Text = "0299999999";
                 check();
                 Assert.Equal(DialogResult.None, form.DialogResult);
-                Assert.Equal(Ui.TelPassword, config.get("telPassword"));
+                Assert.Equal("stored", config.get("telPassword"));
+                Assert.Equal("", new RegUtil().GetValue("isEdgeDataNotSave", ""));
 
                 id.Text = Ui.TelId;
-                password.Text = Ui.TelPassword;
+                password.Text = "stored";
                 Ui.Click(form, "saveBtn");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.True(form.isEdgeDataNotSaveChange);
                 Assert.Equal(new[]
                 {
                     "전화번호를 입력해 주세요.",
@@ -98,9 +107,62 @@ namespace BreadDesktop.Tests
                     "계정검증 버튼을 눌러 검증해 주세요.",
                     "전화번호의 LG센트릭스 비밀번호가 맞지 않습니다.\n\n1004:wrong password",
                     "계정검증 버튼을 눌러 검증해 주세요.",
+                    "정장적으로 확인 되었습니다.",
+                    "계정검증 버튼을 눌러 검증해 주세요.",
                     "LG센트릭스 연동 오류\n\n1001:unknown id",
                 }, Ui.Messages);
             });
+        }
+
+        [Fact]
+        public void AccountCheck_AReplyWithoutAResultCodeIsShownAsAnErrorInTheSettingsAndAtConnect()
+        {
+            int port = Ui.FreePort();
+            string api = Environment.GetEnvironmentVariable("CENTREX_API_URL");
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        context.Response.OutputStream.Write(new byte[] { (byte)'{', (byte)'}' }, 0, 2);
+                        context.Response.Close();
+                    }
+                }
+                catch (HttpListenerException) { }
+                catch (ObjectDisposedException) { }
+            }) { IsBackground = true }.Start();
+            Environment.SetEnvironmentVariable("CENTREX_API_URL", "http://127.0.0.1:" + port);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = new ConfigForm();
+                    form.Show();
+                    Ui.Field<TextBox>(form, "telIdTb").Text = Ui.TelId;
+                    Ui.Field<TextBox>(form, "telPasswordTb").Text = Ui.TelPassword;
+                    Ui.Click(form, "telAuthCheckBtn");
+                    Assert.True(Ui.Until(() => Ui.Messages.Count == 1));
+                    Assert.True(Ui.Field<Button>(form, "saveBtn").Enabled);
+
+                    var config = new ConfigService();
+                    config.set("telUse", "Y");
+                    config.set("telId", Ui.TelId);
+                    config.set("telPassword", Ui.TelPassword);
+                    Ui.Click(Ui.StartMain(), "telConnectBtn");
+                    Assert.True(Ui.Until(() => Ui.Messages.Count == 2));
+                    Assert.All(Ui.Messages, message => Assert.StartsWith("LG센트릭스 연동 오류\n\n", message));
+                });
+            }
+            finally
+            {
+                listener.Stop();
+                Environment.SetEnvironmentVariable("CENTREX_API_URL", api);
+            }
         }
 
         [Fact]

@@ -126,6 +126,9 @@ namespace BreadDesktop.Tests
                 var drag = new DragEventArgs(new DataObject(charlie), 1, Cursor.Position.X, Cursor.Position.Y, DragDropEffects.Move, DragDropEffects.None);
                 Ui.Raise(tabs, "OnDragOver", drag);
                 Ui.Raise(tabs, "OnDragDrop", drag);
+                var file = new DragEventArgs(new DataObject(DataFormats.Text, "a file"), 1, Cursor.Position.X, Cursor.Position.Y, DragDropEffects.Move, DragDropEffects.None);
+                Ui.Raise(tabs, "OnDragOver", file);
+                Assert.Equal(DragDropEffects.None, file.Effect);
 
                 string[] swapped = { "전화", "Charlie", "Bravo", "Alpha" };
                 Assert.Equal(swapped, tabs.TabPages.Cast<TabPage>().Select(page => page.Text));

@@ -22,7 +22,7 @@ namespace BreadDesktop.Tests
                 var reg = new RegUtil();
                 reg.SetValue("mainFormLocationX", "50");
                 reg.SetValue("mainFormLocationY", "60");
-                reg.SetValue("mainFormSizeWidth", "1250");
+                reg.SetValue("mainFormSizeWidth", "1200");
                 reg.SetValue("mainFormSizeHeight", "820");
                 reg.SetValue("mainFormTabSelectedIndex", "1");
                 var sites = new Data.Site.SiteService();
@@ -36,7 +36,7 @@ namespace BreadDesktop.Tests
 
                 Assert.Equal("version 0.629", Ui.Field<Label>(main, "versionLb").Text);
                 Assert.Equal(new Point(50, 60), main.Location);
-                Assert.Equal(new Size(1250, 820), main.Size);
+                Assert.Equal(new Size(1200, 820), main.Size);
                 Assert.Equal(new[] { "전화", "A site", "B site" }, Ui.Tabs(main).TabPages.Cast<TabPage>().Select(page => page.Text));
                 Assert.Equal(1, Ui.Tabs(main).SelectedIndex);
                 ListView calls = Ui.Field<ListView>(main, "telListView");

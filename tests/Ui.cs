@@ -253,7 +253,7 @@ namespace BreadDesktop.Tests
             Raise(Field<Control>(owner, control), "OnClick", EventArgs.Empty);
         }
 
-        private static int FreePort()
+        public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -156,6 +156,7 @@ namespace BreadDesktop.Forms
             this.telPasswordTb.Name = "telPasswordTb";
             this.telPasswordTb.Size = new System.Drawing.Size(159, 21);
             this.telPasswordTb.TabIndex = 15;
+            this.telPasswordTb.TextChanged += new System.EventHandler(this.telPasswordTb_TextChanged);
             // 
             // telAuthCheckBtn
             // 

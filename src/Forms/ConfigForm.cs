@@ -19,7 +19,8 @@ namespace BreadDesktop.Forms
         private ConfigService configService;
         /// <summary>
         /// Written by the worker in DoWork and read on the UI thread in RunWorkerCompleted and
-        /// saveBtn_Click. Reset to false at the start of every check.
+        /// saveBtn_Click. Reset to false at the start of every check and whenever the ID or
+        /// password is edited.
         /// </summary>
         private Boolean isTelAuth;
         private Dictionary<string, string> telAuthResult;
@@ -149,12 +150,13 @@ namespace BreadDesktop.Forms
             this.telAuthCheckBtn.Enabled = false;
             this.saveBtn.Enabled = false;
             this.cancelBtn.Enabled = false;
-            this.telCheckBackgroundWorker.RunWorkerAsync();
+            this.telCheckBackgroundWorker.RunWorkerAsync(new string[] { this.telIdTb.Text, this.telPasswordTb.Text, this.telLGIMSCb.Checked ? "Y" : "N" });
         }
 
         private void telCheckBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.telAuthResult = LgCentrexUtil.authCheck(this.telIdTb.Text, this.telPasswordTb.Text, this.telLGIMSCb.Checked ? "Y" : "N");
+            string[] account = (string[])e.Argument;
+            this.telAuthResult = LgCentrexUtil.authCheck(account[0], account[1], account[2]);
             // "0000" is treated as the only success code; any other code leaves isTelAuth false.
             if (this.telAuthResult["SVC_RT"].Equals("0000"))
             {
@@ -169,7 +171,11 @@ namespace BreadDesktop.Forms
         private void telCheckBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
-            if (this.isTelAuth)
+            if (e.Error != null)
+            {
+                MessageBox.Show("LG센트릭스 연동 오류\n\n" + e.Error.Message);
+            }
+            else if (this.isTelAuth)
             {
                 MessageBox.Show("정장적으로 확인 되었습니다.");
             }else if (this.telAuthResult["SVC_RT"].Equals("1004"))
@@ -202,8 +208,43 @@ namespace BreadDesktop.Forms
         private void saveBtn_Click(object sender, EventArgs e)
         {
 
-            // These registry writes run before the phone checks below. If validation returns
-            // early, they have already been saved.
+            if (telUseCb.Checked)
+            {   
+                // Blank or whitespace-only ID and password are rejected only when phone linking is
+                // on.
+                if (this.telIdTb.Text.Trim().Equals(""))
+                {
+                    MessageBox.Show("전화번호를 입력해 주세요.");
+                    return;
+                }
+                if (this.telPasswordTb.Text.Trim().Equals(""))
+                {
+                    MessageBox.Show("비밀번호를 입력해 주세요.");
+                    return;
+                }
+                string origin_telId = this.configService.get("telId", "");
+                string origin_telPassword = this.configService.get("telPassword", "");
+                // Verification is demanded only when the ID or password differs from the stored
+                // one. Unchanged credentials save without a new check. The comparison is exact and
+                // untrimmed, so added spaces count as a change.
+                if ((!origin_telId.Equals(this.telIdTb.Text) || (!origin_telPassword.Equals(telPasswordTb.Text))))
+                {
+                    if (!this.isTelAuth)
+                    {
+                        MessageBox.Show("계정검증 버튼을 눌러 검증해 주세요.");
+                        return;
+                    }
+                }   
+
+                this.configService.set("telUse", "Y");
+            }
+            else
+            {
+                this.configService.set("telUse", "N");
+            }
+
+            // These registry writes run after the phone checks above, so an early return there
+            // leaves them unsaved.
             if (autoRunCb.Checked)
             {
                 reg.SetValue("isAutoRun", "Y");
@@ -239,41 +280,6 @@ namespace BreadDesktop.Forms
             else
             {
                 reg.SetValue("isEdgeDataNotSave", "N");
-            }
-
-            if (telUseCb.Checked)
-            {   
-                // Blank or whitespace-only ID and password are rejected only when phone linking is
-                // on.
-                if (this.telIdTb.Text.Trim().Equals(""))
-                {
-                    MessageBox.Show("전화번호를 입력해 주세요.");
-                    return;
-                }
-                if (this.telPasswordTb.Text.Trim().Equals(""))
-                {
-                    MessageBox.Show("비밀번호를 입력해 주세요.");
-                    return;
-                }
-                string origin_telId = this.configService.get("telId", "");
-                string origin_telPassword = this.configService.get("telPassword", "");
-                // Verification is demanded only when the ID or password differs from the stored
-                // one. Unchanged credentials save without a new check. The comparison is exact and
-                // untrimmed, so added spaces count as a change.
-                if ((!origin_telId.Equals(this.telIdTb.Text) || (!origin_telPassword.Equals(telPasswordTb.Text))))
-                {
-                    if (!this.isTelAuth)
-                    {
-                        MessageBox.Show("계정검증 버튼을 눌러 검증해 주세요.");
-                        return;
-                    }
-                }   
-
-                this.configService.set("telUse", "Y");
-            }
-            else
-            {
-                this.configService.set("telUse", "N");
             }
 
             // Runs whether or not phone linking is on, so credentials and the twelve contacts are
@@ -323,6 +329,12 @@ namespace BreadDesktop.Forms
         private void telIdTb_TextChanged(object sender, EventArgs e)
         {
             Console.WriteLine(telIdTb.Text);
+            this.isTelAuth = false;
+        }
+
+        private void telPasswordTb_TextChanged(object sender, EventArgs e)
+        {
+            this.isTelAuth = false;
         }
 
         private void helpBtn_Click(object sender, EventArgs e)

@@ -108,7 +108,7 @@ namespace BreadDesktop.Forms
         /// <param name="number"></param>
         public void telCall(string number)
         {
-            if (!lgCentrexWrapper.IsConnect)
+            if (lgCentrexWrapper == null || !lgCentrexWrapper.IsConnect)
             {
                 System.Windows.Forms.MessageBox.Show("전화기에 접속 되지 않았습니다.");
                 return;
@@ -129,7 +129,7 @@ namespace BreadDesktop.Forms
         /// </summary>
         public void recordStart()
         {
-            if (!lgCentrexWrapper.IsConnect)
+            if (lgCentrexWrapper == null || !lgCentrexWrapper.IsConnect)
             {
                 System.Windows.Forms.MessageBox.Show("전화기에 접속 되지 않았습니다.");
                 return;
@@ -144,7 +144,7 @@ namespace BreadDesktop.Forms
         /// </summary>
         public void recordEnd()
         {
-            if (!lgCentrexWrapper.IsConnect)
+            if (lgCentrexWrapper == null || !lgCentrexWrapper.IsConnect)
             {
                 System.Windows.Forms.MessageBox.Show("전화기에 접속 되지 않았습니다.");
                 return;
@@ -183,7 +183,7 @@ namespace BreadDesktop.Forms
             
             telCaller.CallerKey = telCallerService.insert(telCaller);
 
-            RingCallerForm ringCallerForm = new RingCallerForm(4, telCaller);
+            RingCallerForm ringCallerForm = new RingCallerForm(RingCallerForm.RING_CALLER_POSITION_RIGHT_BOTTOM, telCaller);
             ringCallerForm.showOnTop();
         }
 

@@ -121,7 +121,7 @@ namespace BreadDesktop.Forms
         }
 
 
-        private void siteTabInit() {
+        private async void siteTabInit() {
 			
 
             //사이트 탭 세팅
@@ -131,13 +131,14 @@ namespace BreadDesktop.Forms
             {
                 SiteTabPage tabPage = (SiteTabPage)tabControl.GetControl(1);
                 this.tabControl.TabPages.Remove(tabPage);
+                tabPage.Dispose();
             }
 
             //탭추가
             List<Site> siteList = siteService.list();
             foreach (Site site in siteList)
             {
-                siteTabAdd(site);
+                await siteTabAdd(site);
             }
 
             //마지막 선택 됐던 TAB 보여주기
@@ -179,18 +180,18 @@ namespace BreadDesktop.Forms
             {
                 locationX = TopScreenLeft;
             }
-            else if (locationX > (TopScreenRight - this.Width))
+            else if (locationX > (TopScreenRight - width1))
             {
-                locationX = TopScreenRight-this.Width;
+                locationX = TopScreenRight-width1;
             }
 
             if (locationY < TopScreenTop)
             {
                 locationY = TopScreenTop;
             }
-            else if (locationY > (TopScreenBottom - this.Height))
+            else if (locationY > (TopScreenBottom - height))
             {
-                locationY = TopScreenBottom-this.Height;
+                locationY = TopScreenBottom-height;
             }
 
             this.StartPosition = FormStartPosition.Manual;
@@ -199,7 +200,7 @@ namespace BreadDesktop.Forms
         }
 
         //사이트 추가
-        private void siteAddBtn_Click(object sender, EventArgs e)
+        private async void siteAddBtn_Click(object sender, EventArgs e)
         {
             SiteAddForm siteAddForm = new SiteAddForm();
             siteAddForm.ShowDialog();
@@ -214,11 +215,11 @@ namespace BreadDesktop.Forms
                 int siteNumber = siteService.insert(site);
                 site.SiteNumber = siteNumber;
 
-                siteTabAdd(site);
+                await siteTabAdd(site);
             }
         }
 
-        async void siteTabAdd(Site site)
+        async System.Threading.Tasks.Task siteTabAdd(Site site)
         {
             SiteTabPage tabPage = new SiteTabPage();
             tabPage.Text = site.Title;
@@ -398,7 +399,7 @@ namespace BreadDesktop.Forms
                         var input = document.createElement('input');
                         input.type = 'hidden';
                         input.name = decodeURIComponent(parts[0]);
-                        input.value = decodeURIComponent(parts[1]);
+                        input.value = decodeURIComponent(parts[1].replace(/\+/g, ' '));
                         form.appendChild(input);
                     }});
                     document.body.appendChild(form);
@@ -463,6 +464,7 @@ namespace BreadDesktop.Forms
             {
                 siteService.delete(tabPage.siteObj.SiteNumber);
                 this.tabControl.TabPages.Remove(tabPage);
+                tabPage.Dispose();
             }
         }
 
@@ -533,14 +535,14 @@ namespace BreadDesktop.Forms
             if (cf.DialogResult == DialogResult.OK)
             {
                 //전화연동
-                if (lgCentrexWrapper.IsConnect)
+                if (lgCentrexWrapper != null && lgCentrexWrapper.IsConnect)
 				{
                     //접속된상태면 끊고
                     lgCentrexWrapper.telDisconnect();
                 }
 
                 //전화 사용이면
-                if (configService.get("telUse", "N").Equals("Y") == true)
+                if (lgCentrexWrapper != null && configService.get("telUse", "N").Equals("Y") == true)
                 {
                     //전화 접속 버튼 비활성화
                     this.telConnectBtn.Enabled = false;
@@ -706,7 +708,7 @@ namespace BreadDesktop.Forms
 
             //알림창
             //수신 연결
-            BreadDesktop.Forms.RingForm rf = new BreadDesktop.Forms.RingForm(4,telTemp);
+            BreadDesktop.Forms.RingForm rf = new BreadDesktop.Forms.RingForm(BreadDesktop.Forms.RingForm.RING_POSITION_RIGHT_BOTTOM,telTemp);
             rf.showOnTop();
 
             //처음부터 시작인 사이트를 골라서 실행
@@ -829,8 +831,8 @@ namespace BreadDesktop.Forms
             string strDebug = "";
             strDebug += DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "/";
 
-            strDebug += (lgCentrexWrapper.IsRing == true ? "벨O" : "벨X") + "/";
-            strDebug += (lgCentrexWrapper.IsCall == true ? "통화O" : "통화X") + "/";
+            strDebug += (lgCentrexWrapper != null && lgCentrexWrapper.IsRing == true ? "벨O" : "벨X") + "/";
+            strDebug += (lgCentrexWrapper != null && lgCentrexWrapper.IsCall == true ? "통화O" : "통화X") + "/";
 
 
 
@@ -888,7 +890,11 @@ namespace BreadDesktop.Forms
 
         private void telConnectBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
-            if (this.isTelAuth == false)
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show("LG센트릭스 연동 오류\n\n" + e.Error.Message);
+            }
+            else if (this.isTelAuth == false)
 			{
                 System.Windows.Forms.MessageBox.Show("전화번호와 LG센트릭스 비밀번호가 맞지 않습니다.(" + telAuthResult["SVC_RT"] + ":" + telAuthResult["SVC_MSG"] + ")");
 			}
@@ -922,7 +928,7 @@ namespace BreadDesktop.Forms
 
 		//수신전화시 내선 눌렀을경우 콜백
         public bool telReturn(string number, bool isAfterReturn) {
-            if (!lgCentrexWrapper.IsConnect)
+            if (lgCentrexWrapper == null || !lgCentrexWrapper.IsConnect)
 			{
                 MessageBox.Show("전화기에 접속 되지 않았습니다.");
                 return false;
@@ -1046,7 +1052,7 @@ namespace BreadDesktop.Forms
             {
                 string phoneNumber = telListView.SelectedItems[0].SubItems[3].Text;
                 
-                if (!lgCentrexWrapper.IsConnect)
+                if (lgCentrexWrapper == null || !lgCentrexWrapper.IsConnect)
 				{
                     return;
                 }
@@ -1172,13 +1178,13 @@ namespace BreadDesktop.Forms
 
                     //알림창
                     //수신 연결
-                    BreadDesktop.Forms.RingForm rf = new BreadDesktop.Forms.RingForm(4,tel);
+                    BreadDesktop.Forms.RingForm rf = new BreadDesktop.Forms.RingForm(BreadDesktop.Forms.RingForm.RING_POSITION_RIGHT_BOTTOM,tel);
                     rf.showOnTop();
 
                     List<TelCaller> callerList = telCallerService.list(tel.TelKey);
                     foreach(var callerTemp in callerList)
 					{
-                        BreadDesktop.Forms.RingCallerForm rcf = new BreadDesktop.Forms.RingCallerForm(4, callerTemp);
+                        BreadDesktop.Forms.RingCallerForm rcf = new BreadDesktop.Forms.RingCallerForm(BreadDesktop.Forms.RingCallerForm.RING_CALLER_POSITION_RIGHT_BOTTOM, callerTemp);
                         rcf.showOnTop();
                     }
 
@@ -1369,7 +1375,7 @@ namespace BreadDesktop.Forms
 
         private void telRecordStartBtn_Click(object sender, EventArgs e)
         {
-            if (!lgCentrexWrapper.IsConnect)
+            if (lgCentrexWrapper == null || !lgCentrexWrapper.IsConnect)
             {
                 System.Windows.Forms.MessageBox.Show("전화기에 접속 되지 않았습니다.");
                 return;
@@ -1380,7 +1386,7 @@ namespace BreadDesktop.Forms
 
         private void telRecordEndBtn_Click(object sender, EventArgs e)
         {
-            if (!lgCentrexWrapper.IsConnect)
+            if (lgCentrexWrapper == null || !lgCentrexWrapper.IsConnect)
             {
                 System.Windows.Forms.MessageBox.Show("전화기에 접속 되지 않았습니다.");
                 return;

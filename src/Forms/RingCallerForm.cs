@@ -182,19 +182,19 @@ namespace BreadDesktop.Forms
 
             // Sits 10 px in from the right edge of the working area and stacks downward from the
             // top.
-            if (ringWindowPosition == RING_CALLER_POSITION_LEFT_TOP)
+            if (ringWindowPosition == RING_CALLER_POSITION_RIGHT_TOP)
             {
                 currentWidth = currentWidth - this.Width;
                 this.Top = 10 + ringCallerCount;
                 this.Left = currentWidth - 10;
             }
-            else if (ringWindowPosition == RING_CALLER_POSITION_RIGHT_TOP)
+            else if (ringWindowPosition == RING_CALLER_POSITION_LEFT_TOP)
             {
                 // Sits at the left edge and stacks downward from the top.
                 this.Top = 10 + ringCallerCount;
                 this.Left = 10;
             }
-            else if (ringWindowPosition == RING_CALLER_POSITION_RIGHT_BOTTOM)
+            else if (ringWindowPosition == RING_CALLER_POSITION_LEFT_BOTTOM)
             {
                 // Stacks upward from the bottom. With a working height of 1040 and one 190 px
                 // pop-up open, Top = 1040 - 106 - 10 - 200 = 724.
@@ -204,7 +204,7 @@ namespace BreadDesktop.Forms
             }
             else
             {
-                // Any other position value lands here, at the bottom right, stacking upward.
+                // The bottom right and any other position value land here, stacking upward.
                 currentWidth = currentWidth - this.Width;
                 currentHeight = currentHeight - this.Height - ringCallerCount;
                 this.Top = currentHeight - 10;

@@ -180,20 +180,20 @@ namespace BreadDesktop.Forms
             var currentScreen = Screen.PrimaryScreen;
             var currentWidth = currentScreen.WorkingArea.Width;
             var currentHeight = currentScreen.WorkingArea.Height;
-            // The branch layout matches RingCallerForm_Load, and any unrecognized position value
-            // goes to the bottom right.
-            if (ringWindowPosition == RING_POSITION_LEFT_TOP)
+            // The branch layout matches RingCallerForm_Load; the bottom right and any unrecognized
+            // position value go to the last branch.
+            if (ringWindowPosition == RING_POSITION_RIGHT_TOP)
             {
                 currentWidth = currentWidth - this.Width;
                 this.Top = 10;
                 this.Left = currentWidth - 10;
             }
-            else if (ringWindowPosition == RING_POSITION_RIGHT_TOP)
+            else if (ringWindowPosition == RING_POSITION_LEFT_TOP)
             {
                 this.Top = 10;
                 this.Left = 10;
             }
-            else if (ringWindowPosition == RING_POSITION_RIGHT_BOTTOM)
+            else if (ringWindowPosition == RING_POSITION_LEFT_BOTTOM)
             {
                 currentHeight = currentHeight - this.Height;
                 this.Top = currentHeight - 10;

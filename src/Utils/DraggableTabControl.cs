@@ -76,7 +76,7 @@ namespace BreadDesktop.Utils
             var mouseOveredTabPage = (SiteTabPage)getPointedTab();
             // Pages are swapped live while hovering, so the order is already final when the drop
             // arrives.
-            if (tabPageToBeDragged == predraggedTab && mouseOveredTabPage != null)
+            if (tabPageToBeDragged != null && tabPageToBeDragged == predraggedTab && mouseOveredTabPage != null)
             {
                 drgevent.Effect = DragDropEffects.Move;
                 if (mouseOveredTabPage != tabPageToBeDragged)

@@ -173,10 +173,10 @@ namespace BreadDesktop.Utils
             // is needed to match the next ring.
             if (!this.isClickToCall)
             {
-                this.TelCallbackDebug("telCallFail", "통화중 클릭투콜 불가(" + number + ")");
+                this.TelCallbackDebug?.Invoke("telCallFail", "통화중 클릭투콜 불가(" + number + ")");
                 return;
             }
-            this.TelCallbackDebug("telCall", "전화걸기(" + number + ")");
+            this.TelCallbackDebug?.Invoke("telCall", "전화걸기(" + number + ")");
             this.isClickToCall = false;
             // Dashes are removed so the stored number can be compared to the caller id in the ring
             // event, e.g. "010-1234-5678" becomes "01012345678". A null number throws here.
@@ -200,12 +200,12 @@ namespace BreadDesktop.Utils
                 {
                     if (isAfterReturn)
                     {
-                        this.TelCallbackDebug("telTransfer", "통화 후 돌려주기/발신(" + number + ")");
+                        this.TelCallbackDebug?.Invoke("telTransfer", "통화 후 돌려주기/발신(" + number + ")");
                         lguApi.AtXfer(number.Replace("-", ""));
                     }
                     else
                     {
-                        this.TelCallbackDebug("telTransfer", "즉시 돌려주기/발신(" + number + ")");
+                        this.TelCallbackDebug?.Invoke("telTransfer", "즉시 돌려주기/발신(" + number + ")");
                         lguApi.Transfer(number.Replace("-", ""));
                     }
                 }
@@ -218,12 +218,12 @@ namespace BreadDesktop.Utils
             {
                 if (this.isCall && isAfterReturn)
                 {
-                    this.TelCallbackDebug("telTransfer", "통화 후 돌려주기/수신(" + number + ")");
+                    this.TelCallbackDebug?.Invoke("telTransfer", "통화 후 돌려주기/수신(" + number + ")");
                     lguApi.AtXfer(number.Replace("-", ""));
                 }
                 else
                 {
-                    this.TelCallbackDebug("telTransfer", "즉시 돌려주기/수신(" + number + ")");
+                    this.TelCallbackDebug?.Invoke("telTransfer", "즉시 돌려주기/수신(" + number + ")");
                     lguApi.Transfer(number.Replace("-", ""));
                 }
             }
@@ -235,7 +235,7 @@ namespace BreadDesktop.Utils
         /// </summary>
         public void recordStart()
         {
-            this.TelCallbackDebug("recordStart", "녹음시작");
+            this.TelCallbackDebug?.Invoke("recordStart", "녹음시작");
             lguApi.StartRecord();
         }
         /// <summary>
@@ -243,7 +243,7 @@ namespace BreadDesktop.Utils
         /// </summary>
         public void recordEnd()
         {
-            this.TelCallbackDebug("recordEnd", "녹음종료");
+            this.TelCallbackDebug?.Invoke("recordEnd", "녹음종료");
             lguApi.StopRecord();
         }
 
@@ -378,10 +378,8 @@ namespace BreadDesktop.Utils
         /// </summary>
         private void axLGUBaseOpenApi_SendRingEvent(object sender, AxLGUBASEOPENAPILib._DLGUBaseOpenApiEvents_SendRingEventEvent e)
         {
-            // TelCallbackDebug is called here without a null check, so it must be set before any
-            // ring event arrives.
             Dictionary<string, string> msg = this.msg(e.bstrRingEvent.ToString());
-            this.TelCallbackDebug("Event_Ring", msg["ISDIAL"] + "&" + msg["CALLERID"] + "&" + msg["CHANNEL"] + "&" + msg["RECHANNEL"]);
+            this.TelCallbackDebug?.Invoke("Event_Ring", msg["ISDIAL"] + "&" + msg["CALLERID"] + "&" + msg["CHANNEL"] + "&" + msg["RECHANNEL"]);
             // Only the first ring of a call sets the record; later rings for the same call are
             // ignored until the channels close.
             if (!this.isRing)
@@ -420,7 +418,7 @@ namespace BreadDesktop.Utils
         private void axLGUBaseOpenApi_SendChannelListEvent(object sender, AxLGUBASEOPENAPILib._DLGUBaseOpenApiEvents_SendChannelListEventEvent e)
         {
             Dictionary<string, string> msg = this.msg(e.bstrChannelList.ToString());
-            this.TelCallbackDebug("Event_ChannelList", msg["CALLER1ID"] + "&" + msg["CHANNEL1"] + "&" + msg["CHANNEL2"]);
+            this.TelCallbackDebug?.Invoke("Event_ChannelList", msg["CALLER1ID"] + "&" + msg["CHANNEL1"] + "&" + msg["CHANNEL2"]);
             // If the channel list arrives without a prior ring, the call is recorded here as
             // incoming and the ring callback gets true.
             if (!this.isRing)
@@ -453,19 +451,18 @@ namespace BreadDesktop.Utils
         private void axLGUBaseOpenApi_SendChannelOutEvent(object sender, AxLGUBASEOPENAPILib._DLGUBaseOpenApiEvents_SendChannelOutEventEvent e)
         {
             Dictionary<string, string> msg = this.msg(e.bstrChannelOut.ToString());
-            this.TelCallbackDebug("Event_ChannelOut", msg["CHANNEL"] + "&" + msg["RECHANNEL"]);
+            this.TelCallbackDebug?.Invoke("Event_ChannelOut", msg["CHANNEL"] + "&" + msg["RECHANNEL"]);
 
             string CHANNEL = msg["CHANNEL"];
             string RECHANNEL = msg["RECHANNEL"];
             Boolean isClose = false;
-            // The two stored channels are joined and matched by substring, so a closing channel
-            // matches when it appears anywhere in either one. An empty closing channel always
-            // matches.
-            string RingChannels = this.CHANNEL1 + this.CHANNEL2;
-            if(RingChannels.IndexOf(CHANNEL) >= 0)
+            // The two stored channels are joined between separators, so a closing channel matches
+            // only when it equals one of them.
+            string RingChannels = "|" + this.CHANNEL1 + "|" + this.CHANNEL2 + "|";
+            if(RingChannels.IndexOf("|" + CHANNEL + "|") >= 0)
             {
                 isClose = true;
-            } else if(RingChannels.IndexOf(RECHANNEL) >= 0)
+            } else if(RingChannels.IndexOf("|" + RECHANNEL + "|") >= 0)
             {
                 isClose = true;
             }

@@ -185,7 +185,7 @@ namespace BreadDesktop.Data.Tel
 
             if (keyword != null && !keyword.Trim().Equals(""))
             {
-                query += "and (tel_caller.caller_name like @keyword or replace(tel.caller_number, '-', '') like @keyword)\n";
+                query += "and (exists (select 1 from tel_caller matched where matched.tel_key = tel.tel_key and matched.caller_name like @keyword) or replace(tel.caller_number, '-', '') like @keyword)\n";
                 param.Add("@keyword", "%" + keyword.Replace("-", "") + "%");
             }
 
