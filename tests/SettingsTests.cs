@@ -43,7 +43,7 @@ namespace BreadDesktop.Tests
                 var config = new ConfigService();
                 Assert.Equal(new[] { "Y", Ui.TelId, "5678", Ui.TelPassword, "N", "상담실", "1234" },
                     new[] { "telUse", "telId", "telExtension", "telPassword", "telLGIMS", "returnName12", "returnTel12" }.Select(key => config.get(key)));
-                Assert.DoesNotContain(new ConfigDao().list(), stored => stored.Value == Ui.TelPassword || stored.Value == Ui.TelId);
+                Assert.DoesNotContain(config.list(), stored => stored.Value == Ui.TelPassword || stored.Value == Ui.TelId);
                 Assert.Equal("N", new RegUtil().GetValue("isAutoRun", ""));
                 using (RegistryKey run = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
                 {

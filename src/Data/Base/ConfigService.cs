@@ -38,12 +38,7 @@ namespace BreadDesktop.Data.Base
 
         public List<Config> list()
         {
-            List<Config> list = configDao.list();
-            foreach (Config config in list)
-            {
-                config.Value = AES256Cipher.AES_decrypt(config.Value, GlobalVar.Instance.aesKey);
-            }
-            return list;
+            return configDao.list();
         }
     }
 }
