@@ -304,7 +304,7 @@ namespace BreadDesktop.Tests
                 Ui.Raise(main, "OnKeyDown", new KeyEventArgs(Keys.D | Keys.Shift | Keys.Control));
                 Assert.True(Ui.Field<Panel>(main, "areaTelDebugPanel").Visible);
                 Ui.Click(main, "telRing1Btn");
-                Ui.Click(main, "button2");
+                Ui.Click(main, "newWindowTest1Btn");
                 Ui.OnDialog = dialog => Ui.Click(dialog, "saveBtn");
                 Ui.Click(main, "configBtn");
 

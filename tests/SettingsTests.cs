@@ -192,7 +192,7 @@ namespace BreadDesktop.Tests
                 Ui.AddSite("Shop", "example.com");
                 MainForm main = Ui.StartMain();
                 Ui.Click(main, "helpBtn");
-                Ui.Click(main, "button1");
+                Ui.Click(main, "remoteSupportBtn");
                 var settings = new ConfigForm();
                 settings.Show();
                 Ui.Click(settings, "helpBtn");

@@ -28,7 +28,7 @@ namespace BreadDesktop.Forms
             this.siteRemoveBtn = new System.Windows.Forms.Button();
             this.siteAddBtn = new System.Windows.Forms.Button();
             this.topVersionPn = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.remoteSupportBtn = new System.Windows.Forms.Button();
             this.configBtn = new System.Windows.Forms.Button();
             this.versionLb = new System.Windows.Forms.Label();
             this.exitBtn = new System.Windows.Forms.Button();
@@ -68,8 +68,8 @@ namespace BreadDesktop.Forms
             this.telCallerDivisionLb = new System.Windows.Forms.Label();
             this.telCallerNumberLb = new System.Windows.Forms.Label();
             this.areaTelDebugPanel = new System.Windows.Forms.Panel();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.newWindowTest2Btn = new System.Windows.Forms.Button();
+            this.newWindowTest1Btn = new System.Windows.Forms.Button();
             this.telRing2Btn = new System.Windows.Forms.Button();
             this.telRing1Btn = new System.Windows.Forms.Button();
             this.telDebugTb = new System.Windows.Forms.TextBox();
@@ -193,7 +193,7 @@ namespace BreadDesktop.Forms
             // 
             // topVersionPn
             // 
-            this.topVersionPn.Controls.Add(this.button1);
+            this.topVersionPn.Controls.Add(this.remoteSupportBtn);
             this.topVersionPn.Controls.Add(this.configBtn);
             this.topVersionPn.Controls.Add(this.versionLb);
             this.topVersionPn.Controls.Add(this.exitBtn);
@@ -203,15 +203,15 @@ namespace BreadDesktop.Forms
             this.topVersionPn.Size = new System.Drawing.Size(319, 27);
             this.topVersionPn.TabIndex = 2;
             // 
-            // button1
+            // remoteSupportBtn
             // 
-            this.button1.Location = new System.Drawing.Point(104, 4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(65, 20);
-            this.button1.TabIndex = 5;
-            this.button1.Text = "원격지원";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.remoteSupportBtn.Location = new System.Drawing.Point(104, 4);
+            this.remoteSupportBtn.Name = "remoteSupportBtn";
+            this.remoteSupportBtn.Size = new System.Drawing.Size(65, 20);
+            this.remoteSupportBtn.TabIndex = 5;
+            this.remoteSupportBtn.Text = "원격지원";
+            this.remoteSupportBtn.UseVisualStyleBackColor = true;
+            this.remoteSupportBtn.Click += new System.EventHandler(this.remoteSupportBtn_Click);
             // 
             // configBtn
             // 
@@ -552,8 +552,8 @@ namespace BreadDesktop.Forms
             // 
             // areaTelDebugPanel
             // 
-            this.areaTelDebugPanel.Controls.Add(this.button3);
-            this.areaTelDebugPanel.Controls.Add(this.button2);
+            this.areaTelDebugPanel.Controls.Add(this.newWindowTest2Btn);
+            this.areaTelDebugPanel.Controls.Add(this.newWindowTest1Btn);
             this.areaTelDebugPanel.Controls.Add(this.telRing2Btn);
             this.areaTelDebugPanel.Controls.Add(this.telRing1Btn);
             this.areaTelDebugPanel.Controls.Add(this.telDebugTb);
@@ -564,25 +564,25 @@ namespace BreadDesktop.Forms
             this.areaTelDebugPanel.TabIndex = 7;
             this.areaTelDebugPanel.Visible = false;
             // 
-            // button3
+            // newWindowTest2Btn
             // 
-            this.button3.Location = new System.Drawing.Point(254, 6);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(83, 23);
-            this.button3.TabIndex = 10;
-            this.button3.Text = "새창테스트2";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.newWindowTest2Btn.Location = new System.Drawing.Point(254, 6);
+            this.newWindowTest2Btn.Name = "newWindowTest2Btn";
+            this.newWindowTest2Btn.Size = new System.Drawing.Size(83, 23);
+            this.newWindowTest2Btn.TabIndex = 10;
+            this.newWindowTest2Btn.Text = "새창테스트2";
+            this.newWindowTest2Btn.UseVisualStyleBackColor = true;
+            this.newWindowTest2Btn.Click += new System.EventHandler(this.newWindowTest2Btn_Click);
             // 
-            // button2
+            // newWindowTest1Btn
             // 
-            this.button2.Location = new System.Drawing.Point(165, 6);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(83, 23);
-            this.button2.TabIndex = 9;
-            this.button2.Text = "새창테스트1";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.newWindowTest1Btn.Location = new System.Drawing.Point(165, 6);
+            this.newWindowTest1Btn.Name = "newWindowTest1Btn";
+            this.newWindowTest1Btn.Size = new System.Drawing.Size(83, 23);
+            this.newWindowTest1Btn.TabIndex = 9;
+            this.newWindowTest1Btn.Text = "새창테스트1";
+            this.newWindowTest1Btn.UseVisualStyleBackColor = true;
+            this.newWindowTest1Btn.Click += new System.EventHandler(this.newWindowTest1Btn_Click);
             // 
             // telRing2Btn
             // 
@@ -820,9 +820,9 @@ namespace BreadDesktop.Forms
         private System.Windows.Forms.Button webNextBtn;
         private System.Windows.Forms.Button webPrevBtn;
         private System.Windows.Forms.Button helpBtn;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button remoteSupportBtn;
+        private System.Windows.Forms.Button newWindowTest2Btn;
+        private System.Windows.Forms.Button newWindowTest1Btn;
         private System.Windows.Forms.Button telRecordDownBtn;
         private System.Windows.Forms.Button telRecordEndBtn;
         private System.Windows.Forms.Button telRecordStartBtn;

@@ -107,10 +107,7 @@ namespace BreadDesktop.Forms
             }
 
 			//발신내역 초기화
-			DateTime st = DateTime.Now;
-			st = st.AddDays(-7);
-
-			startDateTimePicker.Value = st;
+			startDateTimePicker.Value = DateTime.Now.AddDays(-7);
             endDateTimePicker.Value = DateTime.Now;
 
             telList();
@@ -160,7 +157,7 @@ namespace BreadDesktop.Forms
         private void mainFormViewSetting() {
             int locationX = Convert.ToInt32(reg.GetValue("mainFormLocationX", "100"));
             int locationY = Convert.ToInt32(reg.GetValue("mainFormLocationY", "100"));
-            int width1 = Convert.ToInt32(reg.GetValue("mainFormSizeWidth", "1200"));
+            int width = Convert.ToInt32(reg.GetValue("mainFormSizeWidth", "1200"));
             int height = Convert.ToInt32(reg.GetValue("mainFormSizeHeight", "700"));
 
             int TopScreenTop = Screen.FromPoint(this.Location).WorkingArea.Top;
@@ -180,9 +177,9 @@ namespace BreadDesktop.Forms
             {
                 locationX = TopScreenLeft;
             }
-            else if (locationX > (TopScreenRight - width1))
+            else if (locationX > (TopScreenRight - width))
             {
-                locationX = TopScreenRight-width1;
+                locationX = TopScreenRight-width;
             }
 
             if (locationY < TopScreenTop)
@@ -196,7 +193,7 @@ namespace BreadDesktop.Forms
 
             this.StartPosition = FormStartPosition.Manual;
             this.Location = new Point(locationX, locationY);
-            this.Size = new Size(width1, height);
+            this.Size = new Size(width, height);
         }
 
         //사이트 추가
@@ -309,7 +306,7 @@ namespace BreadDesktop.Forms
                 Uri uri = new Uri(chkDomain);
                 string[] hosts = uri.Authority.Split('.');
                 string hostsLast = hosts[hosts.Length - 2] + "." + hosts[hosts.Length - 1];
-                bool isWWWTty = false;
+                bool isAddWWW = false;
                 switch (hostsLast)
                 {
                     case "co.kr":
@@ -324,14 +321,14 @@ namespace BreadDesktop.Forms
                     case "ms.kr":
                     case "es.kr":
                     case "sc.kr":
-                        if (hosts.Length == 3) isWWWTty = true;
+                        if (hosts.Length == 3) isAddWWW = true;
                         break;
                     default:
-                        if (hosts.Length == 2) isWWWTty = true;
+                        if (hosts.Length == 2) isAddWWW = true;
                         break;
                 }
                 
-                domain = uri.Scheme + "://" + (isWWWTty ? "www." : "") + uri.Authority;
+                domain = uri.Scheme + "://" + (isAddWWW ? "www." : "") + uri.Authority;
             }
             catch (Exception ex)
             {
@@ -371,10 +368,10 @@ namespace BreadDesktop.Forms
             };
 
 
-            String url1 = "/admin?app_code=taxi&division=&version=" + version;
+            String adminPath = "/admin?app_code=taxi&division=&version=" + version;
             if (!(site.IsAutoLogin.Equals("Y")))
             {
-                webBrowser.CoreWebView2.Navigate(domain + url1);
+                webBrowser.CoreWebView2.Navigate(domain + adminPath);
             }
             else
             {
@@ -384,7 +381,7 @@ namespace BreadDesktop.Forms
                 {
                     { "id", site.Id },
                     { "password", site.Password },
-                    { "return_url", url1 }
+                    { "return_url", adminPath }
                 };
 
                 var formDataString = string.Join("&", formData.Select(kv => System.Net.WebUtility.UrlEncode(kv.Key) + "=" + System.Net.WebUtility.UrlEncode(kv.Value)));
@@ -728,8 +725,8 @@ namespace BreadDesktop.Forms
                         uniqueDomains.Add(siteDomain);
                         WebView2 WebViewControl = (WebView2)siteTabPage.Controls["wb"];
 
-                        string extensionScript1 = "telRing2('" + telTemp.TelKey.ToString() + "', '" + siteNumber.ToString() + "', '" + telTemp.Division + "', '" + telTemp.TelNumber + "', '" + telTemp.TelExtension + "', '" + telTemp.CallerNumber + "')";
-                        await WebViewControl.CoreWebView2.ExecuteScriptAsync(extensionScript1);
+                        string telRingScript = "telRing2('" + telTemp.TelKey.ToString() + "', '" + siteNumber.ToString() + "', '" + telTemp.Division + "', '" + telTemp.TelNumber + "', '" + telTemp.TelExtension + "', '" + telTemp.CallerNumber + "')";
+                        await WebViewControl.CoreWebView2.ExecuteScriptAsync(telRingScript);
                     }
                 }
             }
@@ -762,8 +759,8 @@ namespace BreadDesktop.Forms
                             uniqueDomains.Add(siteDomain);
                             WebView2 WebViewControl = (WebView2)siteTabPage.Controls["wb"];
 
-                            string extensionScript1 = "telRing2Start('" + telTemp.TelKey.ToString() + "', '" + siteNumber.ToString() + "', '" + telTemp.Division + "', '" + telTemp.TelNumber + "', '" + telTemp.TelExtension + "', '" + telTemp.CallerNumber + "')";
-                            await WebViewControl.CoreWebView2.ExecuteScriptAsync(extensionScript1);
+                            string telRingScript = "telRing2Start('" + telTemp.TelKey.ToString() + "', '" + siteNumber.ToString() + "', '" + telTemp.Division + "', '" + telTemp.TelNumber + "', '" + telTemp.TelExtension + "', '" + telTemp.CallerNumber + "')";
+                            await WebViewControl.CoreWebView2.ExecuteScriptAsync(telRingScript);
 						}
                     }
                 }
@@ -818,8 +815,8 @@ namespace BreadDesktop.Forms
 							uniqueDomains.Add(siteDomain);
 							WebView2 WebViewControl = (WebView2)siteTabPage.Controls["wb"];
 
-                            string extensionScript1 = "telRing2End('" + telTemp.TelKey.ToString() + "', '" + siteNumber.ToString() + "', '" + telTemp.Division + "', '" + telTemp.TelNumber + "', '" + telTemp.TelExtension + "', '" + telTemp.CallerNumber + "')";
-                            await WebViewControl.CoreWebView2.ExecuteScriptAsync(extensionScript1);
+                            string telRingScript = "telRing2End('" + telTemp.TelKey.ToString() + "', '" + siteNumber.ToString() + "', '" + telTemp.Division + "', '" + telTemp.TelNumber + "', '" + telTemp.TelExtension + "', '" + telTemp.CallerNumber + "')";
+                            await WebViewControl.CoreWebView2.ExecuteScriptAsync(telRingScript);
 
                         }
 					}
@@ -980,8 +977,8 @@ namespace BreadDesktop.Forms
         private void telList() {
 
 			//발신내역
-			String strDate1 = startDateTimePicker.Value.ToString("yyyy-MM-dd");
-			String strDate2 = endDateTimePicker.Value.ToString("yyyy-MM-dd");
+			String startDate = startDateTimePicker.Value.ToString("yyyy-MM-dd");
+			String endDate = endDateTimePicker.Value.ToString("yyyy-MM-dd");
             String keyword = telSearchKeywordTb.Text; 
 
             String isSuccess = "";
@@ -995,12 +992,11 @@ namespace BreadDesktop.Forms
 
 
 			telListView.Items.Clear();
-            List<Data.Tel.Tel> list = telService.list(strDate1, strDate2, keyword, isSuccess);
+            List<Data.Tel.Tel> list = telService.list(startDate, endDate, keyword, isSuccess);
             int cnt = 1;
             foreach (var ent in list)
             {
-				string callerName = "";
-				callerName = ent.CallerName;
+				string callerName = ent.CallerName;
                 if (ent.CallerName != null)
 				{
                     if (ent.CallerCnt > 1)
@@ -1074,24 +1070,24 @@ namespace BreadDesktop.Forms
             telCallerListView.Visible = true;
 
 
-            BreadDesktop.Data.Tel.Tel tEnt = telService.find(telKey);
+            BreadDesktop.Data.Tel.Tel tel = telService.find(telKey);
 
 
-            telCallNumberTb.Text = TelUtil.telFormat(tEnt.CallerNumber);
-            telCallerDivisionLb.Text = tEnt.Division;
-            telCallerNumberLb.Text = TelUtil.telFormat(tEnt.CallerNumber);
-            DateTime regDate = DateTime.Parse(tEnt.RegisterDate);
+            telCallNumberTb.Text = TelUtil.telFormat(tel.CallerNumber);
+            telCallerDivisionLb.Text = tel.Division;
+            telCallerNumberLb.Text = TelUtil.telFormat(tel.CallerNumber);
+            DateTime regDate = DateTime.Parse(tel.RegisterDate);
             telCallerTimeLb.Text = regDate.ToString("yyyy-MM-dd HH:mm");
 
 
-            if (tEnt.IsSuccess != null && tEnt.IsSuccess.Equals("Y"))
+            if (tel.IsSuccess != null && tel.IsSuccess.Equals("Y"))
             {
 				telCallerNumberLb.BackColor = Color.Transparent;
 				telCallerNumberLb.ForeColor = Color.Black;
-				if (tEnt.TelEndDate != null && tEnt.TelEndDate.Equals("") == false)
+				if (tel.TelEndDate != null && tel.TelEndDate.Equals("") == false)
 				{
-					DateTime startDateTime = DateTime.Parse(tEnt.TelStartDate);
-					TimeSpan ts = DateTime.Parse(tEnt.TelEndDate) - startDateTime;
+					DateTime startDateTime = DateTime.Parse(tel.TelStartDate);
+					TimeSpan ts = DateTime.Parse(tel.TelEndDate) - startDateTime;
 					telCallerTimeLb.Text = telCallerTimeLb.Text + " / 통화시간:" + ((int)ts.TotalSeconds).ToString() + "초";
 				}
 			}
@@ -1104,7 +1100,6 @@ namespace BreadDesktop.Forms
 
             telCallerListView.Items.Clear();
             List<TelCaller> callerList = telCallerService.list(telKey);
-            int cnt = 1;
             foreach (var ent in callerList)
             {
                 System.Windows.Forms.ListViewItem lvitem = new System.Windows.Forms.ListViewItem(ent.SiteTitle);
@@ -1115,7 +1110,6 @@ namespace BreadDesktop.Forms
                 lvitem.SubItems.Add(ent.Url);
 
                 telCallerListView.Items.Add(lvitem);
-                cnt++;
             }
         }
 
@@ -1325,12 +1319,12 @@ namespace BreadDesktop.Forms
 			AppUtil.internetExplorerOpen("https://help.example/desktop-start/memo-tab-guide");
         }
 
-		private void button1_Click(object sender, EventArgs e)
+		private void remoteSupportBtn_Click(object sender, EventArgs e)
 		{
 			AppUtil.internetExplorerOpen("https://939.co.kr/support-desk/");
 		}
 
-        private async void button2_Click(object sender, EventArgs e)
+        private async void newWindowTest1Btn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1352,7 +1346,7 @@ namespace BreadDesktop.Forms
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void newWindowTest2Btn_Click(object sender, EventArgs e)
         {
 
 
