@@ -10,7 +10,7 @@ namespace BreadDesktop.Forms
     public partial class RingCallerForm : Form
     {
         private Point mousePoint;
-        private MainForm mf;
+        private MainForm mainForm;
         private int ringWindowPosition;
         private ConfigService configService;
         private TelService telService;
@@ -93,7 +93,7 @@ namespace BreadDesktop.Forms
         }
 
         /// <summary>
-        /// Pop-up for a call whose caller is known. A MainForm must already be open; otherwise mf
+        /// Pop-up for a call whose caller is known. A MainForm must already be open; otherwise mainForm
         /// stays null and the forward and info buttons have nothing to call.
         /// </summary>
         public RingCallerForm(int ringWindowPosition, TelCaller telCaller)
@@ -107,7 +107,7 @@ namespace BreadDesktop.Forms
             {
                 if (fm.GetType().Equals(typeof(MainForm)))
                 {
-                    mf = (MainForm)fm;
+                    mainForm = (MainForm)fm;
                     break;
                 }
             }
@@ -165,7 +165,7 @@ namespace BreadDesktop.Forms
             var currentWidth = currentScreen.WorkingArea.Width;
             var currentHeight = currentScreen.WorkingArea.Height;
 
-            int ringCallerCount = 0;
+            int ringCallerOffset = 0;
 
             foreach (Form fm in Application.OpenForms)
             {
@@ -175,7 +175,7 @@ namespace BreadDesktop.Forms
                     {
                         // Example: one open RingForm (height 190) gives an offset of 200, so a
                         // top-anchored pop-up gets Top = 10 + 200 = 210.
-                        ringCallerCount += fm.Height + 10;
+                        ringCallerOffset += fm.Height + 10;
                     }
                 }
             }
@@ -185,13 +185,13 @@ namespace BreadDesktop.Forms
             if (ringWindowPosition == RING_CALLER_POSITION_RIGHT_TOP)
             {
                 currentWidth = currentWidth - this.Width;
-                this.Top = 10 + ringCallerCount;
+                this.Top = 10 + ringCallerOffset;
                 this.Left = currentWidth - 10;
             }
             else if (ringWindowPosition == RING_CALLER_POSITION_LEFT_TOP)
             {
                 // Sits at the left edge and stacks downward from the top.
-                this.Top = 10 + ringCallerCount;
+                this.Top = 10 + ringCallerOffset;
                 this.Left = 10;
             }
             else if (ringWindowPosition == RING_CALLER_POSITION_LEFT_BOTTOM)
@@ -199,14 +199,14 @@ namespace BreadDesktop.Forms
                 // Stacks upward from the bottom. With a working height of 1040 and one 190 px
                 // pop-up open, Top = 1040 - 106 - 10 - 200 = 724.
                 currentHeight = currentHeight - this.Height;
-                this.Top = currentHeight - 10 - ringCallerCount;
+                this.Top = currentHeight - 10 - ringCallerOffset;
                 this.Left = 10;
             }
             else
             {
                 // The bottom right and any other position value land here, stacking upward.
                 currentWidth = currentWidth - this.Width;
-                currentHeight = currentHeight - this.Height - ringCallerCount;
+                currentHeight = currentHeight - this.Height - ringCallerOffset;
                 this.Top = currentHeight - 10;
                 this.Left = currentWidth - 10;
             }
@@ -241,7 +241,7 @@ namespace BreadDesktop.Forms
             {
                 returnAfterCheck = true;
             }
-            mf.telReturn(this.telCaller.StaffExtension, returnAfterCheck);
+            mainForm.telReturn(this.telCaller.StaffExtension, returnAfterCheck);
         }
 
         /// <summary>
@@ -250,16 +250,16 @@ namespace BreadDesktop.Forms
         /// </summary>
         private void infoBtn_Click(object sender, EventArgs e)
         {
-            mf.Visible = true;
+            mainForm.Visible = true;
 
-            if (mf.WindowState == FormWindowState.Minimized)
+            if (mainForm.WindowState == FormWindowState.Minimized)
             {
-                mf.WindowState = FormWindowState.Normal;
+                mainForm.WindowState = FormWindowState.Normal;
             }
 
-            mf.Activate();
+            mainForm.Activate();
 
-            mf.telInfoUrl(telCaller.SiteNumber, telCaller.Url);
+            mainForm.telInfoUrl(telCaller.SiteNumber, telCaller.Url);
         }
 
         private void closeBtn_Click(object sender, EventArgs e)

@@ -12,7 +12,7 @@ namespace BreadDesktop.Forms
     public partial class RingForm : Form
     {
         private Point mousePoint;
-        private MainForm mf;
+        private MainForm mainForm;
         private int ringWindowPosition;
         private ConfigService configService;
         /// <summary>
@@ -92,7 +92,7 @@ namespace BreadDesktop.Forms
 
         /// <summary>
         /// Pop-up for a call known only by its number, offering up to 12 configured forwarding
-        /// targets. A MainForm must already be open, or mf stays null.
+        /// targets. A MainForm must already be open, or mainForm stays null.
         /// </summary>
         public RingForm(int ringWindowPosition, Tel tel)
         {
@@ -103,7 +103,7 @@ namespace BreadDesktop.Forms
             {
                 if (fm.GetType().Equals(typeof(MainForm)))
                 {
-                    mf = (MainForm)fm;
+                    mainForm = (MainForm)fm;
                     break;
                 }
             }
@@ -119,8 +119,7 @@ namespace BreadDesktop.Forms
             }
             // The label shows the formatted number, then the division and the time this form was
             // built, e.g. "12-23 14:55".
-            string telNumber = TelUtil.telFormat(tel.CallerNumber) + "\n" + tel.Division + " " + DateTime.Now.ToString("MM-dd HH:mm");
-            this.infoLabel.Text = telNumber;
+            this.infoLabel.Text = TelUtil.telFormat(tel.CallerNumber) + "\n" + tel.Division + " " + DateTime.Now.ToString("MM-dd HH:mm");
 
             returnInfo = new Dictionary<string, string>();
 
@@ -232,62 +231,62 @@ namespace BreadDesktop.Forms
         /// </summary>
         private void return1Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel1"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel1"], afterCb.Checked);
         }
 
         private void return2Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel2"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel2"], afterCb.Checked);
         }
 
         private void return3Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel3"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel3"], afterCb.Checked);
         }
 
         private void return4Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel4"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel4"], afterCb.Checked);
         }
 
         private void return5Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel5"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel5"], afterCb.Checked);
         }
 
         private void return6Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel6"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel6"], afterCb.Checked);
         }
 
         private void return7Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel7"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel7"], afterCb.Checked);
         }
 
         private void return8Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel8"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel8"], afterCb.Checked);
         }
 
         private void return9Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel9"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel9"], afterCb.Checked);
         }
 
         private void return10Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel10"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel10"], afterCb.Checked);
         }
 
         private void return11Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel11"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel11"], afterCb.Checked);
         }
 
         private void return12Btn_Click(object sender, EventArgs e)
         {
-            mf.telReturn(returnInfo["returnTel12"], afterCb.Checked);
+            mainForm.telReturn(returnInfo["returnTel12"], afterCb.Checked);
         }
 
         /// <summary>
