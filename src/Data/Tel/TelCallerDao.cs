@@ -60,7 +60,7 @@ namespace BreadDesktop.Data.Tel
             sqlLite.exec(query, param);
         }
 
-        public void delete(int callerkey)
+        public void delete(int callerKey)
         {
             string query = @"
                 delete 
@@ -70,7 +70,7 @@ namespace BreadDesktop.Data.Tel
 
             Dictionary<string, string> param = new Dictionary<string, string>()
             {
-                { "@caller_key", callerkey.ToString() }
+                { "@caller_key", callerKey.ToString() }
             };
 
             sqlLite.exec(query, param);

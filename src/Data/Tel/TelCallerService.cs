@@ -22,9 +22,9 @@ namespace BreadDesktop.Data.Tel
             telCallerDao.update(callerKey, callerName, staffName, staffExtension, url);
         }
 
-        public void delete(int telCallerNumber)
+        public void delete(int callerKey)
         {
-            telCallerDao.delete(telCallerNumber);
+            telCallerDao.delete(callerKey);
         }
 
         public List<TelCaller> list(int telKey)
