@@ -278,10 +278,10 @@ namespace BreadDesktop.Utils
         {
             // The indexers below throw KeyNotFoundException if the server text omits STATUS, MSG
             // or ADDR.
-            Dictionary<string, string> msg = this.msg(e.bstrLoginResult.ToString());
+            Dictionary<string, string> msg = this.msg(e.bstrLoginResult);
             if (this.TelCallbackDebug != null)
             {
-                this.TelCallbackDebug("LoginResult", e.bstrLoginResult.ToString());
+                this.TelCallbackDebug("LoginResult", e.bstrLoginResult);
             }
             if (this.TelCallbackDebug != null)
             {
@@ -327,13 +327,13 @@ namespace BreadDesktop.Utils
         {
             // Two known message texts are sent to their own callbacks; every other text goes to
             // the general command error callback.
-            if (e.bstrMsgValue.ToString().Equals("Network Connect Err"))
+            if (e.bstrMsgValue.Equals("Network Connect Err"))
             {
                 if (this.TelCallbackLoginFail != null)
                 {
                     this.TelCallbackLoginFail();
                 }
-            } else if (e.bstrMsgValue.ToString().Equals("OamServer Connect Error()"))
+            } else if (e.bstrMsgValue.Equals("OamServer Connect Error()"))
             {
                 if (this.TelCallbackInternetFail != null)
                 {
@@ -344,7 +344,7 @@ namespace BreadDesktop.Utils
             {
                 if (this.TelCallbackCmdError != null)
                 {
-                    this.TelCallbackCmdError(e.bstrMsgValue.ToString());
+                    this.TelCallbackCmdError(e.bstrMsgValue);
                 }
             }
         }
@@ -378,7 +378,7 @@ namespace BreadDesktop.Utils
         /// </summary>
         private void axLGUBaseOpenApi_SendRingEvent(object sender, AxLGUBASEOPENAPILib._DLGUBaseOpenApiEvents_SendRingEventEvent e)
         {
-            Dictionary<string, string> msg = this.msg(e.bstrRingEvent.ToString());
+            Dictionary<string, string> msg = this.msg(e.bstrRingEvent);
             this.TelCallbackDebug?.Invoke("Event_Ring", msg["ISDIAL"] + "&" + msg["CALLERID"] + "&" + msg["CHANNEL"] + "&" + msg["RECHANNEL"]);
             // Only the first ring of a call sets the record; later rings for the same call are
             // ignored until the channels close.
@@ -417,7 +417,7 @@ namespace BreadDesktop.Utils
         /// </summary>
         private void axLGUBaseOpenApi_SendChannelListEvent(object sender, AxLGUBASEOPENAPILib._DLGUBaseOpenApiEvents_SendChannelListEventEvent e)
         {
-            Dictionary<string, string> msg = this.msg(e.bstrChannelList.ToString());
+            Dictionary<string, string> msg = this.msg(e.bstrChannelList);
             this.TelCallbackDebug?.Invoke("Event_ChannelList", msg["CALLER1ID"] + "&" + msg["CHANNEL1"] + "&" + msg["CHANNEL2"]);
             // If the channel list arrives without a prior ring, the call is recorded here as
             // incoming and the ring callback gets true.
@@ -450,7 +450,7 @@ namespace BreadDesktop.Utils
         /// </summary>
         private void axLGUBaseOpenApi_SendChannelOutEvent(object sender, AxLGUBASEOPENAPILib._DLGUBaseOpenApiEvents_SendChannelOutEventEvent e)
         {
-            Dictionary<string, string> msg = this.msg(e.bstrChannelOut.ToString());
+            Dictionary<string, string> msg = this.msg(e.bstrChannelOut);
             this.TelCallbackDebug?.Invoke("Event_ChannelOut", msg["CHANNEL"] + "&" + msg["RECHANNEL"]);
 
             string CHANNEL = msg["CHANNEL"];
