@@ -9,7 +9,7 @@ namespace BreadDesktop.Forms
 {
     /// <summary>
     /// WebView2에서 샘플러 스크립트 인터페이스에서 네이티브 코드와 연동시키는 클래스입니다.
-    /// ex) 웹페이지에서 >> window.chrome.webview.hostObjects.controller.errorMsg('메시지');
+    /// ex) 웹페이지에서 >> window.chrome.webview.hostObjects.jsCallbacks.errorMsg('메시지');
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComVisible(true)]
